@@ -9,6 +9,234 @@ namespace VisioViewer {
     
     
     /// <summary>
+    /// The control's interface, holding the members that ViewerClass declares. The files give each
+    /// member's DispId but not the control's vtable order, so the interface is bound by DispId
+    /// through IDispatch.
+    /// </summary>
+    [ComImport()]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [Guid("2B25F9AF-20C3-4428-A288-628B64ABACEC")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IViewer {
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(6)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_CustomPropertyName([In()] int ShapeIndex, [In()] int PropertyIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(7)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_CustomPropertyValue([In()] int ShapeIndex, [In()] int PropertyIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(11)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_HyperlinkAddress([In()] int ShapeIndex, [In()] int HyperlinkIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(12)]
+        int get_HyperlinkCount([In()] int ShapeIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(18)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_PageName([In()] int PageIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(23)]
+        int get_ShapeAtPoint([In()] int X, [In()] int Y);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(25)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ShapeName([In()] int ShapeIndex);
+        
+        [DispId(1610743852)]
+        void DisplayAbout();
+        
+        [DispId(1610743853)]
+        void DisplayContextMenu([In()] int ScreenX, [In()] int ScreenY);
+        
+        [DispId(1610743854)]
+        void DisplayHelp([In()] int TopicID);
+        
+        [DispId(1610743855)]
+        void DisplayPropertyDialog([In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object ScreenX, [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object ScreenY);
+        
+        [DispId(1610743856)]
+        void FollowHyperlink([In()] int ShapeIndex, [In()] int HyperlinkIndex);
+        
+        [DispId(1610743857)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetErrorMessage([In()] int ErrorCode);
+        
+        [DispId(1610743858)]
+        void GetPageView(out double PageXAtViewCenter, out double PageYAtViewCenter, out double ZoomFactor);
+        
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [DispId(1610743859)]
+        void GetScrollbarInfo([In()] bool HorizontalBar, out int Min, out int Max, out int Page, out int Position, out int LineDelta, out int PageDelta);
+        
+        [DispId(1610743860)]
+        bool Load([In()] [MarshalAs(UnmanagedType.BStr)] string UrlOrFilename);
+        
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [DispId(1610743861)]
+        void Paint([In()] int HDC, [In()] int X, [In()] int Y, [In()] int Width, [In()] int Height, [In()] int SrcX, [In()] int SrcY);
+        
+        [DispId(1610743862)]
+        void Pan([In()] int DeltaX, [In()] int DeltaY);
+        
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        [DispId(1610743863)]
+        void Render([In()] int SizeX, [In()] int SizeY);
+        
+        [DispId(1610743864)]
+        void SelectShape([In()] int ShapeIndex);
+        
+        [DispId(1610743865)]
+        void SetPageView([In()] double PageXAtViewCenter, [In()] double PageYAtViewCenter, [In()] double ZoomFactor);
+        
+        [DispId(1610743866)]
+        void Unload();
+        
+        [DispId(1610743867)]
+        void ZoomToPoint([In()] int X, [In()] int Y, [In()] double Percentage);
+        
+        [DispId(1610743868)]
+        void ZoomToRect([In()] int Left, [In()] int Top, [In()] int Right, [In()] int Bottom);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(33)]
+        int get_PageIndexToID([In()] int PageIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(34)]
+        int get_PageIDToIndex([In()] int PageID);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(35)]
+        int get_ShapeIndexToID([In()] int ShapeIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(36)]
+        int get_ShapeIDToIndex([In()] int ShapeID);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(37)]
+        int get_ParentShape([In()] int ShapeIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(39)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_LayerName([In()] int LayerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(40)]
+        bool get_LayerVisible([In()] int LayerIndex);
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(40)]
+        void set_LayerVisible([In()] int LayerIndex, [In()] bool pVisible);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(41)]
+        [return: ComAliasName("stdole.OLE_COLOR")]
+        uint get_LayerColor([In()] int LayerIndex);
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(41)]
+        void set_LayerColor([In()] int LayerIndex, [In()] [ComAliasName("stdole.OLE_COLOR")] uint pColor);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(42)]
+        bool get_LayerColorOverride([In()] int LayerIndex);
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(42)]
+        void set_LayerColorOverride([In()] int LayerIndex, [In()] bool pOverride);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(43)]
+        double get_LayerColorTrans([In()] int LayerIndex);
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(43)]
+        void set_LayerColorTrans([In()] int LayerIndex, [In()] double pColorTrans);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(44)]
+        bool get_LayerDeleted([In()] int LayerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(45)]
+        int get_SubShapeAtPoint([In()] int X, [In()] int Y);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(48)]
+        int get_ReviewerID([In()] int ReviewerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(49)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ReviewerName([In()] int ReviewerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(50)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_ReviewerInitial([In()] int ReviewerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(51)]
+        [return: ComAliasName("stdole.OLE_COLOR")]
+        uint get_ReviewerColor([In()] int ReviewerIndex);
+        
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(52)]
+        bool get_ReviewerMarkupVisible([In()] int ReviewerIndex);
+        [SpecialName]
+        [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
+        [DispId(52)]
+        void set_ReviewerMarkupVisible([In()] int ReviewerIndex, [In()] bool pVisible);
+    }
+    
+    /// <summary>
+    /// Coclass interface: CoClass lets a caller write new Viewer(), which creates ViewerClass by
+    /// its class id. It shares the GUID of IViewer, its default interface.
+    /// </summary>
+    [ComImport()]
+    [Guid("2B25F9AF-20C3-4428-A288-628B64ABACEC")]
+    [CoClass(typeof(ViewerClass))]
+    public interface Viewer : IViewer, _IViewerEvents_Event {
+    }
+    
+    
+    /// <summary>
     /// Creatable coclass for the viewer control. Instances are activated through COM by this class
     /// GUID, and every member forwards to the runtime-callable wrapper, so the extern bodies are
     /// never implemented in managed code. The source interface string lists _IViewerEvents as the
@@ -324,6 +552,24 @@ namespace VisioViewer {
         [TypeLibFunc(TypeLibFuncFlags.FBindable | TypeLibFuncFlags.FRequestEdit)]
         [DispId(52)]
         public virtual extern void set_ReviewerMarkupVisible([In()] int ReviewerIndex, [In()] bool pVisible);
+        
+        public virtual extern event _IViewerEvents_OnDocumentLoadedEventHandler OnDocumentLoaded;
+        
+        public virtual extern event _IViewerEvents_OnPageChangedEventHandler OnPageChanged;
+        
+        public virtual extern event _IViewerEvents_OnSelectionChangedEventHandler OnSelectionChanged;
+        
+        public virtual extern event _IViewerEvents_OnDocumentUnloadedEventHandler OnDocumentUnloaded;
+        
+        public virtual extern event _IViewerEvents_OnViewChangedEventHandler OnViewChanged;
+        
+        public virtual extern event _IViewerEvents_OnToolbarCustomizedEventHandler OnToolbarCustomized;
+        
+        public virtual extern event _IViewerEvents_OnLayerChangedEventHandler OnLayerChanged;
+        
+        public virtual extern event _IViewerEvents_OnMarkupOverlaysVisibleChangedEventHandler OnMarkupOverlaysVisibleChanged;
+        
+        public virtual extern event _IViewerEvents_OnReviewerChangedEventHandler OnReviewerChanged;
     }
 
     /// <summary>
@@ -380,6 +626,35 @@ namespace VisioViewer {
         [DispId(9)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void OnReviewerChanged([In()] int ReviewerIndex, [In()] bool ReviewerVisible);
+    }
+    
+    /// <summary>
+    /// Events of _IViewerEvents, one for each method. ComEventInterface names the provider that a
+    /// COM runtime creates for the control's object on the first add; the provider then advises
+    /// one sink helper per handler.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_IViewerEvents), typeof(_IViewerEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _IViewerEvents_Event {
+        
+        event _IViewerEvents_OnDocumentLoadedEventHandler OnDocumentLoaded;
+        
+        event _IViewerEvents_OnPageChangedEventHandler OnPageChanged;
+        
+        event _IViewerEvents_OnSelectionChangedEventHandler OnSelectionChanged;
+        
+        event _IViewerEvents_OnDocumentUnloadedEventHandler OnDocumentUnloaded;
+        
+        event _IViewerEvents_OnViewChangedEventHandler OnViewChanged;
+        
+        event _IViewerEvents_OnToolbarCustomizedEventHandler OnToolbarCustomized;
+        
+        event _IViewerEvents_OnLayerChangedEventHandler OnLayerChanged;
+        
+        event _IViewerEvents_OnMarkupOverlaysVisibleChangedEventHandler OnMarkupOverlaysVisibleChanged;
+        
+        event _IViewerEvents_OnReviewerChangedEventHandler OnReviewerChanged;
     }
     
     /// <summary>
