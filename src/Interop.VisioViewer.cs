@@ -71,11 +71,11 @@ namespace VisioViewer
             }
         }
 
-        public void OnViewChanged(double zoom, double centerX, double centerY)
+        public void OnViewChanged(double pageXAtViewCenter, double pageYAtViewCenter, double zoomFactor)
         {
             if (this.m_OnViewChangedDelegate != null)
             {
-                this.m_OnViewChangedDelegate.Invoke(zoom, centerX, centerY);
+                this.m_OnViewChangedDelegate.Invoke(pageXAtViewCenter, pageYAtViewCenter, zoomFactor);
             }
         }
 
@@ -91,11 +91,11 @@ namespace VisioViewer
         /// The arguments pass through unchanged. Color and transparency are neither checked nor
         /// converted here.
         /// </summary>
-        public void OnLayerChanged(int layerIndex, bool visible, bool highlighted, uint color, double transparency)
+        public void OnLayerChanged(int layerIndex, bool visible, bool colorOverride, uint color, double transparency)
         {
             if (this.m_OnLayerChangedDelegate != null)
             {
-                this.m_OnLayerChangedDelegate.Invoke(layerIndex, visible, highlighted, color, transparency);
+                this.m_OnLayerChangedDelegate.Invoke(layerIndex, visible, colorOverride, color, transparency);
             }
         }
 
